@@ -1139,7 +1139,7 @@ namespace TORNEVAN
             {
                 // Any failure while loading is only logged, and the dialog stays open with
                 // whatever was filled in so far.
-                ErrorLog.Write(LogType.FIL, ex.Message);
+                ErrorLog.Write(LogType.File, ex.Message);
             }
             finally
             {

@@ -1858,8 +1858,8 @@ namespace TORNEVAN
         private void HandleException(System.Exception ex)
         {
             //エラーログ機能追加
-            ErrorLog.Write(LogType.FILE, ex);
-            ErrorLog.Show(LogType.FILE, ex);
+            ErrorLog.Write(LogType.File, ex);
+            ErrorLog.Show(LogType.File, ex);
         }
 
         /// <summary>
