@@ -356,6 +356,44 @@ namespace FileManager
             return names;
         }
 
+        /// <summary>
+        /// A step of a pattern, or null when the pattern has no such step. The step's key is its
+        /// number and its value is "start,end,activation,replayCount,repeatInterval,shuffle,
+        /// storeEndTime", storeEndTime being 1 or 0; missing fields read as empty.
+        /// </summary>
+        public StepData GetStep(string pattern, int stepNo)
+        {
+            string value = Patterns.GetValue(pattern, stepNo.ToString());
+
+            if (value == null)
+            {
+                return null;
+            }
+
+            string[] fields = value.Split(',');
+            Array.Resize(ref fields, 7);
+            StepData step = new StepData();
+            step.StartTime = fields[0] ?? String.Empty;
+            step.StartTimeClk = PatternClock.Parse(step.StartTime) ?? new PatternClock();
+            step.EndTime = fields[1] ?? String.Empty;
+            step.EndTimeClk = PatternClock.Parse(step.EndTime);
+            step.Activation = fields[2] ?? String.Empty;
+            step.ReplayCnt = fields[3] ?? String.Empty;
+            step.RepeatInterval = fields[4] ?? String.Empty;
+            step.Shuffle = fields[5] ?? String.Empty;
+            step.StoreEndTime = fields[6] == "1";
+            return step;
+        }
+
+        /// <summary>
+        /// Writes a step into its pattern, adding the pattern when absent. Save writes the file.
+        /// </summary>
+        public void SetStep(string pattern, int stepNo, StepData step)
+        {
+            Patterns.AddValue(pattern, stepNo.ToString(), String.Join(",", step.StartTime, step.EndTime, step.Activation,
+                step.ReplayCnt, step.RepeatInterval, step.Shuffle, step.StoreEndTime ? "1" : "0"));
+        }
+
         public void Save()
         {
             Patterns.Save();

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using FileManager;
 using Framework;
-using Framework.Control;
+using Framework.Controls;
 using Framework.Constant;
 using ErrorLogger;
 
@@ -573,6 +573,7 @@ namespace TORNEVAN
 																	0,
 																	0});
             this.updEndSec.Visible = ((bool)(resources.GetObject("updEndSec.Visible")));
+            this.updEndSec.KeyUp += new System.Windows.Forms.KeyEventHandler(this.updEndSec_KeyUp);
             // 
             // updEndMin
             // 
@@ -597,6 +598,7 @@ namespace TORNEVAN
             this.updEndMin.ThousandsSeparator = ((bool)(resources.GetObject("updEndMin.ThousandsSeparator")));
             this.updEndMin.UpDownAlign = ((System.Windows.Forms.LeftRightAlignment)(resources.GetObject("updEndMin.UpDownAlign")));
             this.updEndMin.Visible = ((bool)(resources.GetObject("updEndMin.Visible")));
+            this.updEndMin.KeyUp += new System.Windows.Forms.KeyEventHandler(this.updEndMin_KeyUp);
             // 
             // updEndHr
             // 
@@ -622,6 +624,7 @@ namespace TORNEVAN
             this.updEndHr.UpDownAlign = ((System.Windows.Forms.LeftRightAlignment)(resources.GetObject("updEndHr.UpDownAlign")));
             this.updEndHr.Visible = ((bool)(resources.GetObject("updEndHr.Visible")));
             this.updEndHr.ValueChanged += new System.EventHandler(this.updEndHr_ValueChanged);
+            this.updEndHr.KeyUp += new System.Windows.Forms.KeyEventHandler(this.updEndHr_KeyUp);
             // 
             // lblHr
             // 
