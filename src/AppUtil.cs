@@ -10,6 +10,7 @@ namespace TORNEVAN
     {
         private static readonly ResourceManager _messages = new ResourceManager("TORNEVAN.Messages", typeof(AppUtil).Assembly);
         private static Project _activeProject;
+        private static frmCPM _mainForm;
 
         /// <summary>
         /// The text of a message id from Messages.resx.
@@ -25,6 +26,16 @@ namespace TORNEVAN
         public static string ApplicationName
         {
             get { return GetMessage("ID_APP_NAME"); }
+        }
+
+        public static frmCPM GetMainForm()
+        {
+            return _mainForm;
+        }
+
+        public static void SetMainForm(frmCPM mainForm)
+        {
+            _mainForm = mainForm;
         }
 
         public static Project GetActiveProject()

@@ -612,6 +612,63 @@ namespace TORNEVAN
 		}
 		#endregion
 
+		#region Form Load
+
+		/// <summary>
+		/// Creates the screen data, reads the four parts from the project's files, builds the four
+		/// grids and joins their menus and events.
+		/// </summary>
+		private void Form1_Load(object sender, System.EventArgs e)
+		{
+			try
+			{
+				_settingsData = new SettingsScreenData();
+				_settingsData.ControlInput = new KeyFileData(_controlInputRowCount);
+				_settingsData.FunctionKey = new KeyFileData(_functionKeyRowCount);
+				_clipboardData = new ClipboardRows(0);
+
+				_setupFile = AppUtil.GetActiveProject().GetSetupFile();
+				_keyFile = AppUtil.GetActiveProject().GetKeyFile();
+
+				_realHeaderModel = new SourceGrid2.VisualModels.Header();
+				_realRowHeaderModel = new SourceGrid2.BehaviorModels.RowHeader();
+
+				GetRelayDataFromFile();
+				GetDeviceDataFromFile();
+				GetControlInputDataFromFile();
+				GetFunctionKeyDataFromFile();
+
+				InitializeRelay();
+				InitializeDevice();
+
+				// InitializeControlInput adds _controlInputBehaviour to its templates, so it is
+				// created first.
+				_controlInputBehaviour = new ControlInputBehaviour(this);
+				this.grdControlInput.GettingCell += new SourceGrid2.PositionEventHandler(grdControlInput_GettingCell);
+				this.grdControlInput.ContextMenu = mnuControlIP;
+
+				mnuCIPEdit.Click += new EventHandler(this.mnuCIPEdit_Click);
+				mnuCIPCopy.Click += new EventHandler(this.mnuCIPCopy_Click);
+				mnuCIPCut.Click += new EventHandler(this.mnuCIPCut_Click);
+				mnuCIPDel.Click += new EventHandler(this.mnuCIPDel_Click);
+				mnuCIPPaste.Click += new EventHandler(this.mnuCIPPaste_Click);
+
+				InitializeControlInput();
+				InitializeFunctionKey();
+
+				grdControlInput.Selection.SelectionChange += new SelectionChangeEventHandler(CIP_Selection_SelectionChange);
+				grdFunctionKey.Selection.SelectionChange += new SelectionChangeEventHandler(FK_Selection_SelectionChange);
+
+				this.InputLanguageChanged += new InputLanguageChangedEventHandler(InputLanguageChange);
+			}
+			catch(Exception exp)
+			{
+				HandleException(exp);
+			}
+		}
+
+		#endregion
+
 		/// <summary>
 		/// To Change the IME
 		/// </summary>
@@ -684,6 +741,85 @@ namespace TORNEVAN
 		#endregion
 
 		#region Grid Copy Events
+
+		/// <summary>
+		/// COPY puts the selected rows that hold a type into the clipboard; CUT does that and
+		/// empties them; DEL empties them and leaves the clipboard as it is.
+		/// </summary>
+		private void CopyToClipboard(ref SourceGrid2.GridVirtual gridSrc, GRIDUPDATEMODE updateMode)
+		{
+			KeyFileData keyGridFileData;
+
+			if(gridSrc.Equals(this.grdControlInput))
+			{
+				keyGridFileData = _settingsData.ControlInput;
+			}
+			else
+			{
+				keyGridFileData = _settingsData.FunctionKey;
+			}
+
+			// Data index of each selected, non-empty row, top to bottom. Grid row index + 1 holds
+			// data row index.
+			ArrayList rowsSelected = new ArrayList();
+
+			for(int index = 0; index < gridSrc.RowsCount - 1; index++)
+			{
+				if(gridSrc.Rows[index + 1].Select && keyGridFileData.PRType.GetValue(index).ToString().Equals(String.Empty) == false)
+				{
+					rowsSelected.Add(index);
+				}
+			}
+
+			if(rowsSelected.Count == 0)
+			{
+				return;
+			}
+
+			if(updateMode != GRIDUPDATEMODE.UPDATEMODE_DEL)
+			{
+				_clipboardData = new ClipboardRows(rowsSelected.Count);
+
+				for(int index = 0; index < rowsSelected.Count; index++)
+				{
+					int row = (int)rowsSelected[index];
+					ClipboardData data = new ClipboardData();
+
+					data.PRType = (string)keyGridFileData.PRType.GetValue(row);
+					data.PRName = (string)keyGridFileData.PRName.GetValue(row);
+					data.ORMode = (string)keyGridFileData.ORMode.GetValue(row);
+					data.RepFreq = (string)keyGridFileData.RepFreq.GetValue(row);
+					data.IntTime = (string)keyGridFileData.IntTime.GetValue(row);
+					data.Shuffle = (string)keyGridFileData.Shuffle.GetValue(row);
+					data.Emergency = (string)keyGridFileData.Emergency.GetValue(row);
+
+					_clipboardData.DataCopied.SetValue(data, index);
+				}
+			}
+
+			if(updateMode != GRIDUPDATEMODE.UPDATEMODE_COPY)
+			{
+				foreach(int row in rowsSelected)
+				{
+					keyGridFileData.PRType.SetValue(String.Empty, row);
+					keyGridFileData.PRName.SetValue(String.Empty, row);
+					keyGridFileData.ORMode.SetValue(String.Empty, row);
+					keyGridFileData.RepFreq.SetValue(String.Empty, row);
+					keyGridFileData.IntTime.SetValue(String.Empty, row);
+					keyGridFileData.Shuffle.SetValue(String.Empty, row);
+					keyGridFileData.Emergency.SetValue(String.Empty, row);
+				}
+
+				this.SetDirty(true);
+			}
+
+			gridSrc.Refresh();
+			gridSrc.AutoSizeView(true);
+			gridSrc.StretchColumnsToFitWidth();
+
+			CIP_Selection_SelectionChange(null, null);
+			FK_Selection_SelectionChange(null, null);
+		}
 
 		private void mnuCIPCopy_Click(object sender, EventArgs e)
 		{
@@ -2245,7 +2381,7 @@ namespace TORNEVAN
 			grdDevice[8,0] = new SourceGrid2.Cells.Real.Header(AppUtil.GetMessage("ID_STG_CM_BLANK_INT"), _realHeaderModel, _realRowHeaderModel);
 			grdDevice[8,0].Behaviors.Add(SourceGrid2.BehaviorModels.Unselectable.Default);
 
-			grdDevice.Columns[0].AutoSizeMode = AutoSizeMode.None;
+			grdDevice.Columns[0].AutoSizeMode = SourceGrid2.AutoSizeMode.None;
 			// Depends on InitializeRelay having already sized grdRelay's label column, so the two
 			// grids' label columns line up.
 			grdDevice.Columns[0].Width = grdRelay.Columns[0].Width;
@@ -3626,7 +3762,7 @@ namespace TORNEVAN
 						// The first ref slot receives the type and the second the name, the same
 						// order as in GetControlInputDataFromFile. A match means this pattern is
 						// assigned to a key.
-						if (keyFile.ReadKeySettings(keySec[indx1], ref tKeyName,ref tkeyOpertn,ref tkeyMode,ref tkeyType,ref tkeyFreq,ref tKeyTime,ref tkeyShffl,ref tkeyEmrgy) && ((tKeyName == FileManager.FileManagerUtil.PatternType))  && tkeyOpertn.CompareTo((string)uiPtnList[index]) ==0)
+						if (keyFile.ReadKeySettings(keySec[indx1], ref tKeyName,ref tkeyOpertn,ref tkeyMode,ref tkeyFreq,ref tKeyTime,ref tkeyShffl,ref tkeyEmrgy) && ((tKeyName == FileManager.FileManagerUtil.PatternType))  && tkeyOpertn.CompareTo((string)uiPtnList[index]) ==0)
 						{
 							// On a match the entry is removed and index stays put, so the next
 							// candidate slides into this position.
