@@ -59,7 +59,7 @@ namespace TORNEVAN
             this.tbbCut = new ToolBarButton("Cut");
             this.tbbCopy = new ToolBarButton("Copy");
             this.tbbPaste = new ToolBarButton("Paste");
-            this.tlbMain = new ToolBar();
+            this.tlbMain = new MainToolBar();
             this.tlbMain.TextAlign = ToolBarTextAlign.Right;
             this.tlbMain.Buttons.AddRange(new ToolBarButton[] { this.tbbSave, this.tbbCut, this.tbbCopy, this.tbbPaste });
             this.tlbMain.ButtonClick += new ToolBarButtonClickEventHandler(this.tlbMain_ButtonClick);
@@ -248,6 +248,18 @@ namespace TORNEVAN
             else if (e.Button == tbbPaste)
             {
                 mnuEditPaste_Click(sender, e);
+            }
+        }
+
+        /// <summary>
+        /// A toolbar that never takes the focus (Mono's does on a click), so that the Edit commands
+        /// act on the control the user was on.
+        /// </summary>
+        private class MainToolBar : ToolBar
+        {
+            public MainToolBar()
+            {
+                SetStyle(ControlStyles.Selectable, false);
             }
         }
 
