@@ -68,6 +68,7 @@ namespace TORNEVAN
             this.stbMain.Text = AppUtil.GetMessage("ID_OCM_READY");
 
             this.btnOLSettings = new Button();
+            this.btnOLSettings.Name = "btnOLSettings";
             this.btnOLSettings.Text = "Settings";
             this.btnOLSettings.Dock = DockStyle.Top;
             this.btnOLSettings.Height = 40;
