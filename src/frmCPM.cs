@@ -87,7 +87,6 @@ namespace TORNEVAN
             this.Controls.Add(this.stbMain);
             this.Menu = this.mnuMain;
             this.ClientSize = new System.Drawing.Size(1220, 740);
-            this.Text = AppUtil.ApplicationName;
         }
 
         /// <summary>
