@@ -748,16 +748,7 @@ namespace TORNEVAN
 		/// </summary>
 		private void CopyToClipboard(ref SourceGrid2.GridVirtual gridSrc, GRIDUPDATEMODE updateMode)
 		{
-			KeyFileData keyGridFileData;
-
-			if(gridSrc.Equals(this.grdControlInput))
-			{
-				keyGridFileData = _settingsData.ControlInput;
-			}
-			else
-			{
-				keyGridFileData = _settingsData.FunctionKey;
-			}
+			KeyFileData keyGridFileData = GetKeyGridData(gridSrc);
 
 			// Data index of each selected, non-empty row, top to bottom. Grid row index + 1 holds
 			// data row index.
@@ -813,9 +804,31 @@ namespace TORNEVAN
 				this.SetDirty(true);
 			}
 
-			gridSrc.Refresh();
-			gridSrc.AutoSizeView(true);
-			gridSrc.StretchColumnsToFitWidth();
+			RefreshKeyGrid(gridSrc);
+		}
+
+		/// <summary>
+		/// The screen data that a key grid shows.
+		/// </summary>
+		private KeyFileData GetKeyGridData(SourceGrid2.GridVirtual grid)
+		{
+			if(grid.Equals(this.grdControlInput))
+			{
+				return _settingsData.ControlInput;
+			}
+
+			return _settingsData.FunctionKey;
+		}
+
+		/// <summary>
+		/// Redraws a key grid whose rows changed. Both selection handlers run, whichever grid
+		/// changed, so the cut, copy and paste menu states match the new contents.
+		/// </summary>
+		private void RefreshKeyGrid(SourceGrid2.GridVirtual grid)
+		{
+			grid.Refresh();
+			grid.AutoSizeView(true);
+			grid.StretchColumnsToFitWidth();
 
 			CIP_Selection_SelectionChange(null, null);
 			FK_Selection_SelectionChange(null, null);
@@ -848,16 +861,7 @@ namespace TORNEVAN
 
 			// KeyFileData is a struct, but its fields are array references, so writes through this
 			// local copy land directly in _settingsData's arrays.
-			KeyFileData keyGridFileData;
-
-			if(gridSrc.Equals(this.grdControlInput))
-			{
-				keyGridFileData = _settingsData.ControlInput;
-			}
-			else
-			{
-				keyGridFileData = _settingsData.FunctionKey;
-			}
+			KeyFileData keyGridFileData = GetKeyGridData(gridSrc);
 
 			// An empty clipboard or no selection leaves the data and the dirty flag untouched.
 			if(copyCount == 0 || selRowCount == 0)
@@ -998,14 +1002,7 @@ namespace TORNEVAN
 
 			this.SetDirty(true);
 
-			gridSrc.Refresh();
-			gridSrc.AutoSizeView(true);
-			gridSrc.StretchColumnsToFitWidth();
-
-			// Both handlers run, whichever grid was pasted into, so the cut, copy and paste menu
-			// states match the new contents.
-			CIP_Selection_SelectionChange(null, null);
-			FK_Selection_SelectionChange(null, null);
+			RefreshKeyGrid(gridSrc);
 		}
 
 		private void mnuCIPPaste_Click(object sender, EventArgs e)
