@@ -20,7 +20,7 @@ namespace TORNEVAN.Tests
         public SettingsTests()
         {
             Directory.CreateDirectory(_folder);
-            Write("setup.ini", "[SETUP]\nRY1Name=BELL\nAutoStartSetting=0\nMixingLevel=6\n");
+            Write("setup.ini", "[SETUP]\nRY1Name=BELL\nAutoStartSetting=0\nMixingLevel=6\nBGMSyncOutputTime=150\n");
             Write("key.ini", "[EXT1]\nTYPE=CM\nNAME=5\nOPERATION=CONT\nREPEAT=3\nINTERVAL=150\nSHUFFLE=ON\nEMERGENCY=OFF\n"
                 + "[EXT2]\nTYPE=PATTERN\nNAME=MORNING\nOPERATION=DAY\n[EXT3]\nTYPE=CMSTOP\n[EXT4]\nTYPE=NONE\n[EXT5]\nTYPE=NONE\n[EXT6]\nTYPE=NONE\n"
                 + "[FUNCTION1]\nTYPE=NONE\n[FUNCTION2]\nTYPE=NONE\n[FUNCTION3]\nTYPE=NONE\n[FUNCTION4]\nTYPE=NONE\n");
@@ -133,6 +133,53 @@ namespace TORNEVAN.Tests
 
             Assert.Equal("Playlist", _settings.InitialSettings.FunctionKey.PRType.GetValue(1));
             Assert.Equal("", _settings.InitialSettings.FunctionKey.PRType.GetValue(2));
+        }
+
+        [Fact]
+        public void ControlInputRowTakesTheStartNumberEditOnOkOnly()
+        {
+            GridVirtual controlInputs = Grid("grdControlInput");
+            Settings.KeyFileData rows = _settings.InitialSettings.ControlInput;
+            decimal shownMinutes = -1;
+            Ui.WhenOpen("StartNumberEdit", dialog =>
+            {
+                shownMinutes = Ui.Find<NumericUpDown>(dialog, "updMin").Value;
+                Ui.Find<NumericUpDown>(dialog, "updMin").Value = 5;
+                Ui.Find<Button>(dialog, "btnOK").PerformClick();
+            });
+            Ui.ClickCell(controlInputs, 1, 1, clicks: 2);
+
+            Assert.Equal(2, shownMinutes);
+            Assert.Equal("05min 30sec", rows.IntTime.GetValue(0));
+            Assert.True(_settings.IsDirty());
+
+            Ui.WhenOpen("StartNumberEdit", dialog =>
+            {
+                Ui.Find<NumericUpDown>(dialog, "updMin").Value = 7;
+                Ui.Find<Button>(dialog, "btnCancel").PerformClick();
+            });
+            Ui.ClickCell(controlInputs, 1, 1, clicks: 2);
+
+            Assert.Equal("05min 30sec", rows.IntTime.GetValue(0));
+        }
+
+        [Fact]
+        public void ControlOutputModeResetsAndLocksTheBgmSyncTime()
+        {
+            Grid device = _settings.DeviceGrid;
+            Assert.Equal("2", device[4, 1].DisplayText);
+            Ui.ClickCell(device, 3, 1);
+            Ui.EnterInEditor(device, AppUtil.GetMessage("ID_STG_CTRL_OP_MODE"));
+
+            Assert.Equal("0", device[4, 1].DisplayText);
+            Assert.Equal("0", device[4, 3].DisplayText);
+            Assert.False(device[4, 1].DataModel.EnableEdit);
+            Assert.False(device[4, 3].DataModel.EnableEdit);
+
+            Ui.ClickCell(device, 3, 1);
+            Ui.EnterInEditor(device, AppUtil.GetMessage("ID_STG_SYNC"));
+
+            Assert.True(device[4, 1].DataModel.EnableEdit);
         }
 
         [Fact]
