@@ -3306,7 +3306,7 @@ namespace TORNEVAN
 						// whether emergency is shown.
 						playlistCode = int.Parse(prName);
 
-						this._settingsData.ControlInput.PRName.SetValue(String.Format(_playlistFormat, prName), index);
+						this._settingsData.ControlInput.PRName.SetValue(String.Format(_playlistFormat, playlistCode), index);
 
 						if(keyOperation.Equals(FileManager.FileManagerUtil.ContMode))
 						{
@@ -3547,7 +3547,7 @@ namespace TORNEVAN
 
 						playlistCode = int.Parse(prName);
 
-						this._settingsData.FunctionKey.PRName.SetValue(String.Format(_playlistFormat, prName), index);
+						this._settingsData.FunctionKey.PRName.SetValue(String.Format(_playlistFormat, playlistCode), index);
 
 						if(keyOperation.Equals(FileManager.FileManagerUtil.ContMode))
 						{

@@ -76,7 +76,7 @@ namespace TORNEVAN.Tests
             Assert.False(_settings.IsDirty());
             Assert.Contains("AutoStartSetting=1", Read("setup.ini"));
             Assert.Contains("MixingLevel=6", Read("setup.ini"));
-            Assert.Contains("[EXT1]\r\nTYPE=CM\r\nNAME=5\r\nOPERATION=CONT\r\nREPEAT=3\r\nINTERVAL=150\r\nSHUFFLE=ON\r\nEMERGENCY=OFF".Replace("\r\n", Environment.NewLine), Read("key.ini"));
+            Assert.Contains("[EXT1]\r\nTYPE=CM\r\nNAME=005\r\nOPERATION=CONT\r\nREPEAT=3\r\nINTERVAL=150\r\nSHUFFLE=ON\r\nEMERGENCY=OFF".Replace("\r\n", Environment.NewLine), Read("key.ini"));
             _mainForm.Dispose();
 
             _settings = OpenSettings();
@@ -140,16 +140,16 @@ namespace TORNEVAN.Tests
         {
             GridVirtual controlInputs = Grid("grdControlInput");
             Settings.KeyFileData rows = _settings.InitialSettings.ControlInput;
-            decimal shownMinutes = -1;
+            string shown = null;
             Ui.WhenOpen("StartNumberEdit", dialog =>
             {
-                shownMinutes = Ui.Find<NumericUpDown>(dialog, "updMin").Value;
+                shown = Ui.Find<ComboBox>(dialog, "cmbPRName").Text + " " + Ui.Find<NumericUpDown>(dialog, "updMin").Value;
                 Ui.Find<NumericUpDown>(dialog, "updMin").Value = 5;
                 Ui.Find<Button>(dialog, "btnOK").PerformClick();
             });
             Ui.ClickCell(controlInputs, 1, 1, clicks: 2);
 
-            Assert.Equal(2, shownMinutes);
+            Assert.Equal("005 2", shown);
             Assert.Equal("05min 30sec", rows.IntTime.GetValue(0));
             Assert.True(_settings.IsDirty());
 
