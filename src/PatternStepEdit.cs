@@ -1099,13 +1099,13 @@ namespace TORNEVAN
                 }
 
                 // try to set repcnt value
-                if (_editingStep.ReplayCnt.Length > 0)
+                int replayCount;
+                if (int.TryParse(_editingStep.ReplayCnt, out replayCount))
                 {
                     // This is parsed after the activation handler has set numReplayCount.Minimum.
-                    // A count below that minimum, above 99 or not numeric throws and is logged by
-                    // the catch below, which leaves the rest of the form unset. An empty ReplayCnt
-                    // keeps the current value.
-                    this.numReplayCount.Value = int.Parse(_editingStep.ReplayCnt);
+                    // A count outside Minimum..Maximum is clamped into it. An empty or
+                    // non-numeric ReplayCnt keeps the current value.
+                    this.numReplayCount.Value = Math.Min(Math.Max(replayCount, numReplayCount.Minimum), numReplayCount.Maximum);
                 }
 
                 // A repeat interval only applies when the step plays more than once or runs until
@@ -1508,8 +1508,11 @@ namespace TORNEVAN
             {
                 _isDirty = true;
                 _editingStep.StartTime = newValue;
-                // StartTimeClk is written without a null check, so it must exist whenever the
-                // start time changes. EndTimeClk below is created on demand.
+                // Both clocks are created on demand, as a step may come without them.
+                if (_editingStep.StartTimeClk == null)
+                {
+                    _editingStep.StartTimeClk = new PatternClock();
+                }
                 _editingStep.StartTimeClk.Hour = (int)updStartHr.Value;
                 _editingStep.StartTimeClk.Minute = (int)updStartMin.Value;
                 _editingStep.StartTimeClk.Second = (int)updStartSec.Value;
@@ -1690,11 +1693,10 @@ namespace TORNEVAN
             }
             // Hour is assigned last so that updEndHr_ValueChanged runs after minutes and seconds
             // are in place. At the maximum hour it then zeroes them, e.g. a stored 36:10:00 loads
-            // as 36:00:00. Values outside the control ranges are not clamped here and throw; the
-            // load handler catches and logs that.
-            updEndSec.Value = time.Second;
-            updEndMin.Value = time.Minute;
-            updEndHr.Value = time.Hour;
+            // as 36:00:00. Each part is clamped into its control range, as in SetStartTime.
+            updEndSec.Value = Math.Min(Math.Max(time.Second, updEndSec.Minimum), updEndSec.Maximum);
+            updEndMin.Value = Math.Min(Math.Max(time.Minute, updEndMin.Minimum), updEndMin.Maximum);
+            updEndHr.Value = Math.Min(Math.Max(time.Hour, updEndHr.Minimum), updEndHr.Maximum);
         }
 
         /// <summary>
@@ -1726,12 +1728,12 @@ namespace TORNEVAN
         {
             string[] intervals = new string[2];
             intervals = repValue.Split(':');
-            // A value without a colon leaves the fields untouched, and non-numeric parts make
-            // int.Parse throw.
-            if (intervals.Length >= 2)
+            // A value without a colon or with non-numeric parts leaves the fields untouched.
+            int secPart, minPart;
+            if (intervals.Length >= 2 && int.TryParse(intervals[1], out secPart) && int.TryParse(intervals[0], out minPart))
             {
-                decimal secValue = int.Parse(intervals[1]);
-                decimal minValue = int.Parse(intervals[0]);
+                decimal secValue = secPart;
+                decimal minValue = minPart;
 
                 // check sec
                 if (secValue > updRepeatIntSec.Maximum)

@@ -1383,11 +1383,12 @@ namespace TORNEVAN
 			}
 			catch(Exception exp)
 			{
+				// The error is logged and shown, and the form stays dirty because SetDirty(false)
+				// is skipped.
 				HandleException(exp);
+				return false;
 			}
 
-			// On an exception the error is logged and shown, and the form stays dirty because
-			// SetDirty(false) is skipped, but true is still returned.
 			return true;
 		}
 
@@ -1960,7 +1961,7 @@ namespace TORNEVAN
 			}
 
 
-			if(_setupFile.MixingLevel >= _mixingLevelMin && _setupFile.MixingLevel <= _mixingLevelMax)
+			if(_setupFile.MixingLevel * _mixingLevelStep >= _mixingLevelMin && _setupFile.MixingLevel * _mixingLevelStep <= _mixingLevelMax)
 			{
 				// The stored value times _mixingLevelStep gives the percentage, so 4 shows as 40%.
 				// Out-of-range values show _mixingLevelDef, 40%.
@@ -1989,6 +1990,7 @@ namespace TORNEVAN
 
 			for(int index = 0; index < _controlInputRowCount; index++)
 			{
+				prName = keyOperation = repeatFreq = intervalTime = shuffle = emergency = String.Empty;
 				prType = (string) this._settingsData.ControlInput.PRType.GetValue(index);
 
 				// An empty or _noneDisplay type is saved as None.
@@ -2151,6 +2153,7 @@ namespace TORNEVAN
 
 			for(int index = 0; index < _functionKeyRowCount; index++)
 			{
+				prName = keyOperation = repeatFreq = intervalTime = shuffle = emergency = String.Empty;
 				prType = (string) this._settingsData.FunctionKey.PRType.GetValue(index);
 
 				if(prType.Equals(_noneDisplay) || prType.Equals(String.Empty))
@@ -2963,11 +2966,14 @@ namespace TORNEVAN
 
 		internal void NonDualControlInputSetting()
 		{
-			if(this._settingsData.ControlInput.PRName.GetValue(_delControlIPRow).ToString().Equals(AppUtil.GetMessage("ID_STG_STP2")))
+			for(int row = 0; row < _controlInputRowCount; row++)
 			{
-				this._settingsData.ControlInput.PRName.SetValue(this._noneDisplay, _delControlIPRow);
+				if(this._settingsData.ControlInput.PRName.GetValue(row).ToString().Equals(AppUtil.GetMessage("ID_STG_STP2")))
+				{
+					this._settingsData.ControlInput.PRName.SetValue(this._noneDisplay, row);
 
-				grdControlInput.Refresh();
+					grdControlInput.Refresh();
+				}
 			}
 		}
 

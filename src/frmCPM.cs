@@ -264,7 +264,7 @@ namespace TORNEVAN
         }
 
         /// <summary>
-        /// Asks to save the open screen's changes: Yes saves, No discards, Cancel keeps the window.
+        /// Asks to save the open screen's changes: Yes saves, No discards, Cancel keeps the window, as does a save that fails.
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
@@ -278,7 +278,7 @@ namespace TORNEVAN
                 }
                 else if (answer == DialogResult.Yes)
                 {
-                    frame.Form.Save();
+                    e.Cancel = !frame.Form.Save();
                 }
             }
 

@@ -53,6 +53,16 @@ namespace TORNEVAN.Tests
         }
 
         [Fact]
+        public void StoredValuesOutsideTheFieldsLoadClampedAndSaveWhole()
+        {
+            File.WriteAllText(PatternPath, "[MORNING]\n1=07:00:00,40:00:00,CM002,150,xx:30,ON,1\n");
+
+            EditStartHour(8, dialog => { });
+
+            Assert.Contains("1=08:00:00,36:00:00,CM002,99,00:00,ON,1", File.ReadAllText(PatternPath));
+        }
+
+        [Fact]
         public void StartAfterEndIsRefusedAndLeavesTheFileAsItWas()
         {
             int[] messages = Ui.CloseMessageBox();

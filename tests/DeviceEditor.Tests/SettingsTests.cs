@@ -121,6 +121,27 @@ namespace TORNEVAN.Tests
         }
 
         [Fact]
+        public void FailedSaveOnExitKeepsTheWindowAndTheChanges()
+        {
+            Ui.ClickCell(_settings.DeviceGrid, 1, 1);
+            Ui.EnterInEditor(_settings.DeviceGrid, "Run");
+            File.Delete(Path.Combine(_folder, "key.ini"));
+            Directory.CreateDirectory(Path.Combine(_folder, "key.ini"));
+            int[] errors = { 0 };
+            Ui.WhenOpen("MessageBoxForm", question =>
+            {
+                errors = Ui.CloseMessageBox();
+                question.Controls.OfType<Button>().First(button => button.Text.Contains("Yes")).PerformClick();
+            });
+
+            _mainForm.Close();
+
+            Assert.Equal(1, errors[0]);
+            Assert.True(_mainForm.Visible);
+            Assert.True(_settings.IsDirty());
+        }
+
+        [Fact]
         public void StopTypePastedIntoAFunctionKeyBecomesNone()
         {
             GridVirtual controlInputs = Grid("grdControlInput");
