@@ -240,7 +240,8 @@ namespace FileManager
         public byte PrioritySoundSource { get { return (byte)GetNumber(); } set { Set(value.ToString()); } }
         public byte AmpSyncTime { get { return (byte)GetNumber(); } set { Set(value.ToString()); } }
         public byte ExternalInputLevel { get { return (byte)GetNumber(); } set { Set(value.ToString()); } }
-        public byte FadoIncarb { get { return (byte)GetNumber(); } set { Set(value.ToString()); } }
+        /// <summary>Kept in setup.ini under the key FadoIncarb.</summary>
+        public byte FadeInCurve { get { return (byte)GetNumber("FadoIncarb"); } set { Set(value.ToString(), "FadoIncarb"); } }
         public byte FadeOutCurve { get { return (byte)GetNumber(); } set { Set(value.ToString()); } }
         public byte MixingLevel { get { return (byte)GetNumber(); } set { Set(value.ToString()); } }
         public ushort BGMSyncOutputTime { get { return GetNumber(); } set { Set(value.ToString()); } }

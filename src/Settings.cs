@@ -1663,7 +1663,7 @@ namespace TORNEVAN
 			// _delControlIPRow holds the mixing level. Here these constants name rows of the
 			// device grid.
 			temp = this.grdDevice[_fadeControlIPRow,1].DisplayText.Replace(AppUtil.GetMessage("ID_STG_SECS"), String.Empty);
-			_setupFile.FadoIncarb = byte.Parse((int.Parse(temp)/_fadeInOutStep).ToString());
+			_setupFile.FadeInCurve = byte.Parse((int.Parse(temp)/_fadeInOutStep).ToString());
 
 			temp = this.grdDevice[_recControlIPRow,1].DisplayText.Replace(AppUtil.GetMessage("ID_STG_SECS"), String.Empty);
 			_setupFile.FadeOutCurve = byte.Parse((int.Parse(temp)/_fadeInOutStep).ToString());
@@ -1942,9 +1942,9 @@ namespace TORNEVAN
 
 
 			// Out-of-range fade values show 0 seconds.
-			if(_setupFile.FadoIncarb >= _fadeInMin && _setupFile.FadoIncarb <= _fadeInMax)
+			if(_setupFile.FadeInCurve >= _fadeInMin && _setupFile.FadeInCurve <= _fadeInMax)
 			{
-				_settingsData.Device.FadeIn = _setupFile.FadoIncarb.ToString() + AppUtil.GetMessage("ID_STG_SECS");
+				_settingsData.Device.FadeIn = _setupFile.FadeInCurve.ToString() + AppUtil.GetMessage("ID_STG_SECS");
 			}
 			else
 			{
