@@ -602,7 +602,7 @@ namespace TORNEVAN
 			this.RightToLeft = ((System.Windows.Forms.RightToLeft) (resources.GetObject("$this.RightToLeft")));
 			this.StartPosition = ((System.Windows.Forms.FormStartPosition) (resources.GetObject("$this.StartPosition")));
 			this.Text = resources.GetString("$this.Text");
-			this.Load += new System.EventHandler(this.Form1_Load);
+			this.Load += new System.EventHandler(this.Settings_Load);
 			this.grpRelay.ResumeLayout(false);
 			this.grpControlInput.ResumeLayout(false);
 			this.grpDevice.ResumeLayout(false);
@@ -618,7 +618,7 @@ namespace TORNEVAN
 		/// Creates the screen data, reads the four parts from the project's files, builds the four
 		/// grids and joins their menus and events.
 		/// </summary>
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void Settings_Load(object sender, System.EventArgs e)
 		{
 			try
 			{
