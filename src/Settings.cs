@@ -72,14 +72,14 @@ namespace TORNEVAN
 		private const int _controlInputRowCount = 6;
 
 		/// <summary>
-		/// These three are used as device-grid rows 13, 12 and 11 (mixing level, fade-out,
-		/// fade-in). _fadeControlIPRow also sizes three combo lists.
+		/// Device-grid rows of the mixing level, fade-out and fade-in. _fadeInRow also sizes
+		/// three combo lists.
 		/// </summary>
-		private const int _delControlIPRow = 13;
-		private const int _recControlIPRow = 12;
+		private const int _mixingLevelRow = 13;
+		private const int _fadeOutRow = 12;
 		private const int _stop1ControlIPRow = 15;
 		private const int _stop2ControlIPRow = 14;
-		private const int _fadeControlIPRow = 11;
+		private const int _fadeInRow = 11;
 
 		private const string _playlistPrefix = "";
 
@@ -1659,18 +1659,15 @@ namespace TORNEVAN
 			temp = this.grdDevice[10,1].DisplayText;
 			_setupFile.ExternalInputLevel = byte.Parse((int.Parse(temp)/_extIPLevelStep).ToString());
 
-			// Row _fadeControlIPRow holds fade-in, _recControlIPRow holds fade-out and
-			// _delControlIPRow holds the mixing level. Here these constants name rows of the
-			// device grid.
-			temp = this.grdDevice[_fadeControlIPRow,1].DisplayText.Replace(AppUtil.GetMessage("ID_STG_SECS"), String.Empty);
+			temp = this.grdDevice[_fadeInRow,1].DisplayText.Replace(AppUtil.GetMessage("ID_STG_SECS"), String.Empty);
 			_setupFile.FadeInCurve = byte.Parse((int.Parse(temp)/_fadeInOutStep).ToString());
 
-			temp = this.grdDevice[_recControlIPRow,1].DisplayText.Replace(AppUtil.GetMessage("ID_STG_SECS"), String.Empty);
+			temp = this.grdDevice[_fadeOutRow,1].DisplayText.Replace(AppUtil.GetMessage("ID_STG_SECS"), String.Empty);
 			_setupFile.FadeOutCurve = byte.Parse((int.Parse(temp)/_fadeInOutStep).ToString());
 
 			// The stored mixing level is the percentage divided by _mixingLevelStep, so 40% is
 			// stored as 4.
-			temp = this.grdDevice[_delControlIPRow,1].DisplayText.Replace(_percentage, String.Empty);
+			temp = this.grdDevice[_mixingLevelRow,1].DisplayText.Replace(_percentage, String.Empty);
 			_setupFile.MixingLevel = byte.Parse((int.Parse(temp)/_mixingLevelStep).ToString());
 		}
 
@@ -2392,14 +2389,14 @@ namespace TORNEVAN
 			grdDevice[10,0] = new SourceGrid2.Cells.Real.Header(AppUtil.GetMessage("ID_STG_EXT_LVL"), _realHeaderModel, _realRowHeaderModel);
 			grdDevice[10,0].Behaviors.Add(SourceGrid2.BehaviorModels.Unselectable.Default);
 
-			grdDevice[_fadeControlIPRow,0] = new SourceGrid2.Cells.Real.Header(AppUtil.GetMessage("ID_STG_FADE_IN"), _realHeaderModel, _realRowHeaderModel);
-			grdDevice[_fadeControlIPRow,0].Behaviors.Add(SourceGrid2.BehaviorModels.Unselectable.Default);
+			grdDevice[_fadeInRow,0] = new SourceGrid2.Cells.Real.Header(AppUtil.GetMessage("ID_STG_FADE_IN"), _realHeaderModel, _realRowHeaderModel);
+			grdDevice[_fadeInRow,0].Behaviors.Add(SourceGrid2.BehaviorModels.Unselectable.Default);
 
-			grdDevice[_recControlIPRow,0] = new SourceGrid2.Cells.Real.Header(AppUtil.GetMessage("ID_STG_FADE_OUT"), _realHeaderModel, _realRowHeaderModel);
-			grdDevice[_recControlIPRow,0].Behaviors.Add(SourceGrid2.BehaviorModels.Unselectable.Default);
+			grdDevice[_fadeOutRow,0] = new SourceGrid2.Cells.Real.Header(AppUtil.GetMessage("ID_STG_FADE_OUT"), _realHeaderModel, _realRowHeaderModel);
+			grdDevice[_fadeOutRow,0].Behaviors.Add(SourceGrid2.BehaviorModels.Unselectable.Default);
 
-			grdDevice[_delControlIPRow,0] = new SourceGrid2.Cells.Real.Header(AppUtil.GetMessage("ID_STG_MIX_LVL"), _realHeaderModel, _realRowHeaderModel);
-			grdDevice[_delControlIPRow,0].Behaviors.Add(SourceGrid2.BehaviorModels.Unselectable.Default);  
+			grdDevice[_mixingLevelRow,0] = new SourceGrid2.Cells.Real.Header(AppUtil.GetMessage("ID_STG_MIX_LVL"), _realHeaderModel, _realRowHeaderModel);
+			grdDevice[_mixingLevelRow,0].Behaviors.Add(SourceGrid2.BehaviorModels.Unselectable.Default);  
 
 			// Columns 1 to 4 are split 8:2:8:2, measured from the first value column's width.
 			int widthVal = this.grdDevice.Columns[1].Width/20;
@@ -2554,7 +2551,7 @@ namespace TORNEVAN
 
 			// This display order is not the code order; the first entry, CM>AUX>BGM, is code 4.
 			// The code is always found by matching text, never by list index.
-			String[] repPriorityList = new String[6];
+			String[] repPriorityList = new String[_repPriorityLevelCount];
 
 			repPriorityList[0] = AppUtil.GetMessage("ID_STG_CM")  + _repPriorityLevelSeperator + AppUtil.GetMessage("ID_STG_AUX") + _repPriorityLevelSeperator + AppUtil.GetMessage("ID_STG_BGM");
 			repPriorityList[1] = AppUtil.GetMessage("ID_STG_CM")  + _repPriorityLevelSeperator + AppUtil.GetMessage("ID_STG_BGM") + _repPriorityLevelSeperator + AppUtil.GetMessage("ID_STG_AUX");
@@ -2582,45 +2579,45 @@ namespace TORNEVAN
 			grdDevice[10,1].DataModel.EditableMode = EditableMode.Focus | EditableMode.SingleClick;
 
 
-			// The length comes from _fadeControlIPRow, which is 11, the same as the count of
+			// The length comes from _fadeInRow, which is 11, the same as the count of
 			// entries 0 to 10 written below. The two must stay equal or the fill loop runs past
 			// the end of the array.
-			String[] fadeInList = new String[_fadeControlIPRow];
+			String[] fadeInList = new String[_fadeInRow];
 
 			for(int index = _fadeInMin, modVal = 0; index <= _fadeInMax; index = index + _fadeInStep, modVal++)
 			{
 				fadeInList[modVal] = index.ToString() + AppUtil.GetMessage("ID_STG_SECS");
 			}
 
-			grdDevice[_fadeControlIPRow,1] = new SourceGrid2.Cells.Real.ComboBox(_settingsData.Device.FadeIn, typeof(String), fadeInList, true);
-			grdDevice[_fadeControlIPRow,1].ColumnSpan = 4;
-			grdDevice[_fadeControlIPRow,1].Behaviors.Add(_deviceBehaviour);
-			grdDevice[_fadeControlIPRow,1].DataModel.EditableMode = EditableMode.Focus | EditableMode.SingleClick;
+			grdDevice[_fadeInRow,1] = new SourceGrid2.Cells.Real.ComboBox(_settingsData.Device.FadeIn, typeof(String), fadeInList, true);
+			grdDevice[_fadeInRow,1].ColumnSpan = 4;
+			grdDevice[_fadeInRow,1].Behaviors.Add(_deviceBehaviour);
+			grdDevice[_fadeInRow,1].DataModel.EditableMode = EditableMode.Focus | EditableMode.SingleClick;
 
-			String[] fadeOutList = new String[_fadeControlIPRow];
+			String[] fadeOutList = new String[_fadeInRow];
 
 			for(int index = _fadeOutMin, modVal = 0; index <= _fadeOutMax; index = index + _fadeOutStep, modVal++)
 			{
 				fadeOutList[modVal] = index.ToString() + AppUtil.GetMessage("ID_STG_SECS");
 			}
 			
-			grdDevice[_recControlIPRow,1] = new SourceGrid2.Cells.Real.ComboBox(_settingsData.Device.FadeOut, typeof(String), fadeOutList, true);
-			grdDevice[_recControlIPRow,1].ColumnSpan = 4;
-			grdDevice[_recControlIPRow,1].Behaviors.Add(_deviceBehaviour);
-			grdDevice[_recControlIPRow,1].DataModel.EditableMode = EditableMode.Focus | EditableMode.SingleClick;
+			grdDevice[_fadeOutRow,1] = new SourceGrid2.Cells.Real.ComboBox(_settingsData.Device.FadeOut, typeof(String), fadeOutList, true);
+			grdDevice[_fadeOutRow,1].ColumnSpan = 4;
+			grdDevice[_fadeOutRow,1].Behaviors.Add(_deviceBehaviour);
+			grdDevice[_fadeOutRow,1].DataModel.EditableMode = EditableMode.Focus | EditableMode.SingleClick;
 
 			// Also 11 entries: 0% to 100% in steps of 10.
-			String[] mixLevelList = new String[_fadeControlIPRow];
+			String[] mixLevelList = new String[_fadeInRow];
 
 			for(int index = _mixingLevelMin, modVal = 0; index <= _mixingLevelMax; index = index + _mixingLevelStep)
 			{
 				mixLevelList[modVal++] = index.ToString() + _percentage;
 			}
 
-			grdDevice[_delControlIPRow,1] = new SourceGrid2.Cells.Real.ComboBox(_settingsData.Device.MixingLevel, typeof(String), mixLevelList, true);
-			grdDevice[_delControlIPRow,1].ColumnSpan = 4;
-			grdDevice[_delControlIPRow,1].Behaviors.Add(_deviceBehaviour);
-			grdDevice[_delControlIPRow,1].DataModel.EditableMode = EditableMode.Focus | EditableMode.SingleClick;
+			grdDevice[_mixingLevelRow,1] = new SourceGrid2.Cells.Real.ComboBox(_settingsData.Device.MixingLevel, typeof(String), mixLevelList, true);
+			grdDevice[_mixingLevelRow,1].ColumnSpan = 4;
+			grdDevice[_mixingLevelRow,1].Behaviors.Add(_deviceBehaviour);
+			grdDevice[_mixingLevelRow,1].DataModel.EditableMode = EditableMode.Focus | EditableMode.SingleClick;
 
 			grdDevice.StretchColumnsToFitWidth();
 		}
