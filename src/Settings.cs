@@ -3681,7 +3681,7 @@ namespace TORNEVAN
 			// references and no key section assigns as a pattern. It writes a count under
 			// NoUseNumKey, then the names under 1-based keys.
 			FileManager.ScheduleFile scheduleFile = AppUtil.GetActiveProject().GetScheduleFile();
-			string[] schArr = scheduleFile.Schedule.GetKeys(FileManager.FileManagerUtil.SchdRoot);
+			string[] scheduleKeys = scheduleFile.Schedule.GetKeys(FileManager.FileManagerUtil.SchdRoot);
 
 			FileManager.PatternFile patternFile = AppUtil.GetActiveProject().GetPatternFile() ;
 			ArrayList actPtnList = patternFile.GetPatternNames();
@@ -3697,31 +3697,30 @@ namespace TORNEVAN
 				patternFile.Patterns.DeleteCategory(FileManager.FileManagerUtil.NoUseSection);
 				return;
 			}
-			ArrayList uiPtnList = new ArrayList();
-			ArrayList lsPtnList = new ArrayList();
+			ArrayList noUsePtnList = new ArrayList();
+			ArrayList scheduledPtnList = new ArrayList();
 			string ptnName;
 			int index=0;
 
 			// Collects the pattern name from each schedule entry, ignoring null and empty names.
-			for(index =0; schArr != null && index < schArr.Length; index++)
+			for(index =0; scheduleKeys != null && index < scheduleKeys.Length; index++)
 			{
-				 ptnName = "";
 				ptnName = scheduleFile.Schedule.GetValue(0,index);
 
 				if(ptnName!=null && ptnName.Length !=0)
 				{
-					lsPtnList.Add(ptnName);
+					scheduledPtnList.Add(ptnName);
 				}
 			}
 		
-			if (lsPtnList.Count > 0)
+			if (scheduledPtnList.Count > 0)
 			{
-				lsPtnList.Sort();
+				scheduledPtnList.Sort();
 				for(int i=0; i<actPtnList.Count; i++)
 				{
-					if (!(lsPtnList.Contains(actPtnList[i])))
+					if (!(scheduledPtnList.Contains(actPtnList[i])))
 					{
-						uiPtnList.Add(actPtnList[i]);
+						noUsePtnList.Add(actPtnList[i]);
 					}
 				}
 			}
@@ -3729,14 +3728,14 @@ namespace TORNEVAN
 			{
 				for(int i=0; i<actPtnList.Count; i++)
 				{
-					uiPtnList.Add(actPtnList[i]);
+					noUsePtnList.Add(actPtnList[i]);
 				}
 			}
 			
 
-			int origNoUseCnt =  uiPtnList.Count;
+			int noUseCount =  noUsePtnList.Count;
 
-			if (uiPtnList.Count > 0)
+			if (noUsePtnList.Count > 0)
 			{
 				FileManager.KeyFile keyFile = AppUtil.GetActiveProject().GetKeyFile();
                 // Ten sections, four and six, matching the counts _functionKeyRowCount and
@@ -3744,29 +3743,26 @@ namespace TORNEVAN
                 string[] keySec = { "FUNCTION1", "FUNCTION2", "FUNCTION3", "FUNCTION4", "EXT1", "EXT2", "EXT3", "EXT4", "EXT5", "EXT6"};
 
 				index = 0;
-				string tKeyName, tkeyOpertn, tkeyMode, tkeyType, tkeyFreq, tKeyTime, tkeyShffl, tkeyEmrgy;
+				string keyType, keyName, keyOperation, keyFreq, keyTime, keyShuffle, keyEmergency;
 				bool found = false;
-				while(index < uiPtnList.Count)
+				while(index < noUsePtnList.Count)
 				{
 					found = false;
-					for(int indx1=0;indx1 < keySec.Length; indx1++)
+					for(int keyIndex=0;keyIndex < keySec.Length; keyIndex++)
 					{
-						tKeyName="";
-						tkeyOpertn="";
-						tkeyMode="";
-						tkeyType="";
-						tkeyFreq="";
-						tKeyTime="";
-						tkeyShffl="";
-						tkeyEmrgy="";
-						// The first ref slot receives the type and the second the name, the same
-						// order as in GetControlInputDataFromFile. A match means this pattern is
-						// assigned to a key.
-						if (keyFile.ReadKeySettings(keySec[indx1], ref tKeyName,ref tkeyOpertn,ref tkeyMode,ref tkeyFreq,ref tKeyTime,ref tkeyShffl,ref tkeyEmrgy) && ((tKeyName == FileManager.FileManagerUtil.PatternType))  && tkeyOpertn.CompareTo((string)uiPtnList[index]) ==0)
+						keyType="";
+						keyName="";
+						keyOperation="";
+						keyFreq="";
+						keyTime="";
+						keyShuffle="";
+						keyEmergency="";
+						// A match means this pattern is assigned to a key.
+						if (keyFile.ReadKeySettings(keySec[keyIndex], ref keyType,ref keyName,ref keyOperation,ref keyFreq,ref keyTime,ref keyShuffle,ref keyEmergency) && keyType == FileManager.FileManagerUtil.PatternType && keyName.CompareTo((string)noUsePtnList[index]) ==0)
 						{
 							// On a match the entry is removed and index stays put, so the next
 							// candidate slides into this position.
-							uiPtnList.RemoveAt(index);
+							noUsePtnList.RemoveAt(index);
 							found = true;
 							break;
 						}
@@ -3784,7 +3780,7 @@ namespace TORNEVAN
 				}
 				// index is the number of kept entries, capped at MaxNoUse. For example, 5
 				// candidates with 2 assigned and MaxNoUse above 3 gives 3.
-				origNoUseCnt = index;
+				noUseCount = index;
 			}
 
 		
@@ -3795,11 +3791,11 @@ namespace TORNEVAN
 			}
 
             patternFile.Patterns.AddCategory(FileManager.FileManagerUtil.NoUseSection);
-            patternFile.Patterns.AddValue(FileManager.FileManagerUtil.NoUseSection, FileManager.FileManagerUtil.NoUseNumKey, origNoUseCnt.ToString());
+            patternFile.Patterns.AddValue(FileManager.FileManagerUtil.NoUseSection, FileManager.FileManagerUtil.NoUseNumKey, noUseCount.ToString());
 
 
 
-			for(int index1= 1; index1 <= origNoUseCnt; index1++)
+			for(int index1= 1; index1 <= noUseCount; index1++)
 			{
 				// Never Write Any Values more than MaxNoUse
 				// This is just incase 
@@ -3808,11 +3804,11 @@ namespace TORNEVAN
 					break;
 				}
 
-				patternFile.Patterns.AddValue(FileManager.FileManagerUtil.NoUseSection, index1.ToString(), (string)uiPtnList[index1-1]);
+				patternFile.Patterns.AddValue(FileManager.FileManagerUtil.NoUseSection, index1.ToString(), (string)noUsePtnList[index1-1]);
 			}
 
 			actPtnList.Clear();
-			lsPtnList.Clear();
+			scheduledPtnList.Clear();
 		}
         #endregion
 
