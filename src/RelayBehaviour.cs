@@ -155,19 +155,19 @@ namespace TORNEVAN
                 // the values till minimum value.
                 if (iRow == 3 && sCurrValue.Equals(AppUtil.GetMessage("ID_STG_SYNC")))
                 {
-                    ((ICellVirtual)(_settingsRef.DeviceGrid[4, 1])).DataModel.EnableEdit = true;
+                    _settingsRef.DeviceGrid[4, 1].DataModel.EnableEdit = true;
                     string sTemp = gridTemp[4, 1].DisplayText;
                     // When the minutes are at SyncOPTimeMinMax, the seconds are set to
                     // SyncOPTimeSecMin and locked. This rule is repeated for row 6 and again when
                     // the minutes cell itself is edited.
                     if (!sTemp.Equals(_settingsRef.SyncOPTimeMinMax))
                     {
-                        ((ICellVirtual)(_settingsRef.DeviceGrid[4, 3])).DataModel.EnableEdit = true;
+                        _settingsRef.DeviceGrid[4, 3].DataModel.EnableEdit = true;
                     }
                     else
                     {
                         gridTemp[4, 3].Value = _settingsRef.SyncOPTimeSecMin;
-                        ((ICellVirtual)(_settingsRef.DeviceGrid[4, 3])).DataModel.EnableEdit = false;
+                        _settingsRef.DeviceGrid[4, 3].DataModel.EnableEdit = false;
                     }
                 }
                 else if (iRow == 3 && !sCurrValue.Equals(AppUtil.GetMessage("ID_STG_SYNC")))
@@ -177,8 +177,8 @@ namespace TORNEVAN
                     // be edited.
                     _settingsRef.DeviceGrid[4, 1].Value = _settingsRef.SyncOPTimeMinMin;
                     _settingsRef.DeviceGrid[4,3].Value = _settingsRef.SyncOPTimeSecMin;
-                    ((ICellVirtual)(_settingsRef.DeviceGrid[4, 1])).DataModel.EnableEdit = false;
-                    ((ICellVirtual)(_settingsRef.DeviceGrid[4, 3])).DataModel.EnableEdit = false;
+                    _settingsRef.DeviceGrid[4, 1].DataModel.EnableEdit = false;
+                    _settingsRef.DeviceGrid[4, 3].DataModel.EnableEdit = false;
                 }
 
 
@@ -186,24 +186,24 @@ namespace TORNEVAN
                 // the values till minimum value.
                 if (iRow == 5 && sCurrValue.Equals(AppUtil.GetMessage("ID_STG_SYNC")))
                 {
-                    ((ICellVirtual)(_settingsRef.DeviceGrid[6, 1])).DataModel.EnableEdit = true;
+                    _settingsRef.DeviceGrid[6, 1].DataModel.EnableEdit = true;
                     string sTemp = gridTemp[6, 1].DisplayText;
                     if (!sTemp.Equals(_settingsRef.SyncOPTimeMinMax))
                     {
-                        ((ICellVirtual)(_settingsRef.DeviceGrid[6, 3])).DataModel.EnableEdit = true;
+                        _settingsRef.DeviceGrid[6, 3].DataModel.EnableEdit = true;
                     }
                     else
                     {
                         gridTemp[6, 3].Value = _settingsRef.SyncOPTimeSecMin;
-                        ((ICellVirtual)(_settingsRef.DeviceGrid[6, 3])).DataModel.EnableEdit = false;
+                        _settingsRef.DeviceGrid[6, 3].DataModel.EnableEdit = false;
                     }
                 }
                 else if (iRow == 5 && !sCurrValue.Equals(AppUtil.GetMessage("ID_STG_SYNC")))
                 {
                     _settingsRef.DeviceGrid[6, 1].Value = _settingsRef.SyncOPTimeMinMin;
                     _settingsRef.DeviceGrid[6, 3].Value = _settingsRef.SyncOPTimeSecMin;
-                    ((ICellVirtual)(_settingsRef.DeviceGrid[6, 1])).DataModel.EnableEdit = false;
-                    ((ICellVirtual)(_settingsRef.DeviceGrid[6, 3])).DataModel.EnableEdit = false;
+                    _settingsRef.DeviceGrid[6, 1].DataModel.EnableEdit = false;
+                    _settingsRef.DeviceGrid[6, 3].DataModel.EnableEdit = false;
                 }
 
 
@@ -214,11 +214,11 @@ namespace TORNEVAN
                     if (sCurrValue.Equals(_settingsRef.SyncOPTimeMinMax))
                     {
                         gridTemp[iRow, 3].Value = _settingsRef.SyncOPTimeSecMin;
-                        ((ICellVirtual)(gridTemp[iRow, 3])).DataModel.EnableEdit = false;
+                        gridTemp[iRow, 3].DataModel.EnableEdit = false;
                     }
                     else
                     {
-                        ((ICellVirtual)(gridTemp[iRow, 3])).DataModel.EnableEdit = true;
+                        gridTemp[iRow, 3].DataModel.EnableEdit = true;
                     }
                 }
 
@@ -227,11 +227,11 @@ namespace TORNEVAN
                     if (sCurrValue.Equals(_settingsRef.SyncOPTimeMinMax))
                     {
                         gridTemp[iRow, 3].Value = _settingsRef.SyncOPTimeSecMin;
-                        ((ICellVirtual)(gridTemp[iRow, 3])).DataModel.EnableEdit = false;
+                        gridTemp[iRow, 3].DataModel.EnableEdit = false;
                     }
                     else
                     {
-                        ((ICellVirtual)(gridTemp[iRow, 3])).DataModel.EnableEdit = true;
+                        gridTemp[iRow, 3].DataModel.EnableEdit = true;
                     }
                 }
                 // The dirty flag is set only when the text differs from the one captured when

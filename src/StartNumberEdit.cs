@@ -1250,7 +1250,7 @@ namespace TORNEVAN
             {
                 // Items are stored as boxed ints, so their text is "1" to "99". That text is
                 // compared with _repFreq and IntTimeLessRepCount as strings.
-                cmbRepFreq.Items.Add((object)loop);
+                cmbRepFreq.Items.Add(loop);
             }
             cmbRepFreq.Text = _repFreq;
             // Attached after the stored text is set, so loading the value does not run EnableTime.
@@ -1263,8 +1263,8 @@ namespace TORNEVAN
             {
                 // A _min equal to _minNullVal (-1) means no interval was stored, and the controls
                 // then start at their minimum. _sec is used only when minutes are set.
-                updMin.Value = (decimal)_min;
-                updSec.Value = (decimal)_sec;
+                updMin.Value = _min;
+                updSec.Value = _sec;
                 _lastMinVal = _min;
                 _lastSecVal = _sec;
             }
@@ -1803,7 +1803,7 @@ namespace TORNEVAN
                     _min = _minNullVal;
                 }
             }
-            else if (updMin.Value != (decimal)_min)
+            else if (updMin.Value != _min)
             {
                 _dirty = true;
                 // Values are read from Text, not Value. When minutes change, seconds are saved
@@ -1811,7 +1811,7 @@ namespace TORNEVAN
                 _min = int.Parse(updMin.Text);
                 _sec = int.Parse(updSec.Text);
             }
-            else if (updSec.Value != (decimal)_sec)
+            else if (updSec.Value != _sec)
             {
                 _dirty = true;
                 _sec = int.Parse(updSec.Text);
