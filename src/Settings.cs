@@ -917,9 +917,7 @@ namespace TORNEVAN
 					break;
 				}
 
-				string prType = String.Empty;
-
-				prType = ((ClipboardData)_clipboardData.DataCopied.GetValue(index)).PRType;
+				string prType = ((ClipboardData)_clipboardData.DataCopied.GetValue(index)).PRType;
 
 				// Proofreading can land only on the one control-input row given by
 				// ProofreadingControlIPRow, which is 1-based, hence the minus one. On any other
@@ -3006,8 +3004,7 @@ namespace TORNEVAN
 			startNumberEdit.StartNumber = int.Parse(_settingsData.ControlInput.SNo.GetValue(rowIndex).ToString());
 			string prTypeVal = _settingsData.ControlInput.PRType.GetValue(rowIndex).ToString();
 			startNumberEdit.Type = prTypeVal;
-			string prNameVal = _settingsData.ControlInput.PRName.GetValue(rowIndex).ToString();
-			startNumberEdit.PRName = prNameVal;
+			startNumberEdit.PRName = _settingsData.ControlInput.PRName.GetValue(rowIndex).ToString();
 
 			// -1 marks "no interval". It is replaced only for playlist rows below.
 			startNumberEdit.TimeIntMin = _minNullVal;
@@ -3110,8 +3107,7 @@ namespace TORNEVAN
 			startNumberEdit.StartNumber = int.Parse(_settingsData.FunctionKey.SNo.GetValue(rowIndex).ToString());
 			string prTypeVal = _settingsData.FunctionKey.PRType.GetValue(rowIndex).ToString();
 			startNumberEdit.Type = prTypeVal;
-			string prNameVal = _settingsData.FunctionKey.PRName.GetValue(rowIndex).ToString();
-			startNumberEdit.PRName = prNameVal;
+			startNumberEdit.PRName = _settingsData.FunctionKey.PRName.GetValue(rowIndex).ToString();
 
 			startNumberEdit.TimeIntMin = _minNullVal;
 			startNumberEdit.TimeIntSec = _minNullVal;
@@ -3167,10 +3163,9 @@ namespace TORNEVAN
 		private void GetStartNoEditDataToCtrlIP(StartNumberEdit startNumberEdit, int rowIndex)
 		{
 			string prType = startNumberEdit.Type;
-			string prName = startNumberEdit.PRName;
 
 			_settingsData.ControlInput.PRType.SetValue(prType, rowIndex);
-			_settingsData.ControlInput.PRName.SetValue(prName, rowIndex);
+			_settingsData.ControlInput.PRName.SetValue(startNumberEdit.PRName, rowIndex);
 
 			// All detail columns are cleared first, so a change of type leaves no values from the
 			// old type behind.
@@ -3218,10 +3213,9 @@ namespace TORNEVAN
 		private void GetStartNoEditDataToFunKey(StartNumberEdit startNumberEdit, int rowIndex)
 		{
 			string prType = startNumberEdit.Type;
-			string prName = startNumberEdit.PRName;
 
 			_settingsData.FunctionKey.PRType.SetValue(prType, rowIndex);
-			_settingsData.FunctionKey.PRName.SetValue(prName, rowIndex);
+			_settingsData.FunctionKey.PRName.SetValue(startNumberEdit.PRName, rowIndex);
 
 			_settingsData.FunctionKey.ORMode.SetValue(String.Empty, rowIndex);
 			_settingsData.FunctionKey.RepFreq.SetValue(String.Empty, rowIndex);
