@@ -1469,7 +1469,7 @@ namespace TORNEVAN
         private void GetAllPlaylistNumbers()
         {
             #region CM
-            for (int i = 1; i <= 499; i++)
+            for (int i = FileManagerUtil.PlaylistCMStart; i <= FileManagerUtil.PlaylistCMEnd; i++)
             {
                 // Playlist numbers are padded to three digits, e.g. 7 gives Pattern.ActivationCM
                 // followed by "007". CM covers 1 to 499 and BGM covers 501 to 999, so 500 is never
@@ -1480,7 +1480,7 @@ namespace TORNEVAN
             #endregion
 
             #region BGM
-            for (int i = 501; i <= 999; i++)
+            for (int i = FileManagerUtil.PlaylistBGMStart; i <= FileManagerUtil.PlaylistBGMEnd; i++)
             {
                 this.cboActivationNo.Items.Add(string.Format("{0}{1:000}", Pattern.ActivationBGM, i));
             }
@@ -1726,8 +1726,7 @@ namespace TORNEVAN
         /// <param name="repValue">e.g. 0:10</param>
         private void SetRepeatInterval(string repValue)
         {
-            string[] intervals = new string[2];
-            intervals = repValue.Split(':');
+            string[] intervals = repValue.Split(':');
             // A value without a colon or with non-numeric parts leaves the fields untouched.
             int secPart, minPart;
             if (intervals.Length >= 2 && int.TryParse(intervals[1], out secPart) && int.TryParse(intervals[0], out minPart))
